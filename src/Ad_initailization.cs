@@ -144,9 +144,9 @@ public class Ad_initailization : MonoBehaviour {
 
 			Admob.Instance ().showInterstitial ();
 		}
-		else if ( HZVideoAd.isAvailable())
+		else if ( HZVideoAd.IsAvailable())
 		{
-			HZVideoAd.show();
+			HZVideoAd.Show();
 		}
 		else if ( Advertisement.IsReady() )
 		{

@@ -49,9 +49,9 @@ public class Completead : MonoBehaviour
         {
             Advertisement.Show();
         }
-        else if (HZVideoAd.isAvailable())
+        else if (HZVideoAd.IsAvailable())
         {
-            HZVideoAd.show();
+            HZVideoAd.Show();
         }
 
         else if (admob.Admob.Instance().isInterstitialReady())

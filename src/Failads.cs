@@ -37,7 +37,7 @@ public class Failads : MonoBehaviour {
 			Advertisement.Show();
 		}
 		else if(HZVideoAd.IsAvailable()){
-			HZVideoAd.show();
+			HZVideoAd.Show();
 		}
 
 		else if(admob.Admob.Instance().isInterstitialReady()){
