@@ -149,10 +149,10 @@ public class Gunselection : MonoBehaviour
     public void previousgun()
     {
        
-        // From 4, previous jumps to 1 instead of 3.
+        // From 4, previous goes to 3.
         if (current == 4)
         {
-            current=1;
+            current=3;
         }
         else
         {
