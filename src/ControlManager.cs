@@ -80,10 +80,9 @@ public class Controlmanager : MonoBehaviour
             {
                 if (Levelselectionoffroad.levelnum == i)
                 {
-                    // String concatenation makes the key "level" + i followed by "1", so level 3
-                    // writes "level31", not "level4".
-                    PlayerPrefs.SetString("level" + i + 1, "unlocked");
-                    print(PlayerPrefs.GetString("level" + i + 1));
+                    // Level 3 writes "level4".
+                    PlayerPrefs.SetString("level" + (i + 1), "unlocked");
+                    print(PlayerPrefs.GetString("level" + (i + 1)));
                 }
             }
             // Moves to the next level number before returning to the menu.

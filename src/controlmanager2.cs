@@ -86,8 +86,8 @@ public class controlmanager2 : MonoBehaviour {
 		} else {
 			for (int i = 1; i <= 20; i++) {
 				if (Levelselectionoffroad.levelnum == i) {
-				PlayerPrefs.SetString ("level" + i + 1, "unlocked");
-				print (PlayerPrefs.GetString ("level" + i + 1));
+				PlayerPrefs.SetString ("level" + (i + 1), "unlocked");
+				print (PlayerPrefs.GetString ("level" + (i + 1)));
 				}
 			}
 			Levelselectionoffroad.levelnum++;
