@@ -425,11 +425,11 @@ public class sceneManager : MonoBehaviour
     public void playagain()
     {
         // Offroad is checked first, so if both settings match, scene "1" reloads.
-        if (level == 1 || level == 2 || level == 3 || level == 4 || level == 5 || level == 6 || level == 7 || level == 8 || level == 9 || level == 10 || level == 11 || level == 12 || level == 13 || level == 14 || freeoffroad==true)
+        if (level == 1 || level == 2 || level == 3 || level == 4 || level == 5 || level == 6 || level == 7 || level == 8 || level == 9 || level == 10 || level == 11 || level == 12 || level == 13 || level == 14 || level == 15 || freeoffroad==true)
         {
             Application.LoadLevel("1");
         }
-        else if (clevel == 1 || clevel == 2 || clevel == 3 || clevel == 4 || clevel == 5 || clevel == 6 || clevel == 7 || clevel == 8 || clevel == 9 || clevel == 10 || clevel == 11 || clevel == 12 || clevel == 13 || clevel == 14 || freecity == true)
+        else if (clevel == 1 || clevel == 2 || clevel == 3 || clevel == 4 || clevel == 5 || clevel == 6 || clevel == 7 || clevel == 8 || clevel == 9 || clevel == 10 || clevel == 11 || clevel == 12 || clevel == 13 || clevel == 14 || clevel == 15 || freecity == true)
         {
           Application.LoadLevel("2");
         

@@ -112,6 +112,7 @@ public class MenuTests : EngineTest
     public void NextGoesToTheFollowingMissionAndAfterFifteenBackToSceneZero()
     {
         sceneManager.offraod = true;
+        sceneManager.freeoffroad = sceneManager.freecity = false;
         sceneManager.level = 14;
         Manager().Next();
         Host.Step();
@@ -119,17 +120,26 @@ public class MenuTests : EngineTest
         Manager().Next();
         Host.Step();
         Assert.Equal("0", Application.loadedLevelName);
+        Manager().playagain();
+        Host.Step();
+        Assert.Equal("1", Application.loadedLevelName);
 
         sceneManager.offraod = false;
         sceneManager.city = true;
-        sceneManager.clevel = 3;
+        sceneManager.clevel = 14;
         Manager().Next();
         Host.Step();
-        Assert.Equal(("2", 4, 0), (Application.loadedLevelName, sceneManager.clevel, sceneManager.level));
+        Assert.Equal(("2", 15, 0), (Application.loadedLevelName, sceneManager.clevel, sceneManager.level));
 
+        Application.LoadLevel("0");
         Manager().playagain();
         Host.Step();
         Assert.Equal("2", Application.loadedLevelName);
+        Application.LoadLevel("0");
+        sceneManager.clevel = 0;
+        Manager().playagain();
+        Host.Step();
+        Assert.Equal("0", Application.loadedLevelName);
         main_loading_ads.loadcall = false;
         Manager().Gotomainmenu();
         Host.Step();
