@@ -95,8 +95,9 @@ public class AdInitialization : MonoBehaviour
     }
     public void func6()
     {
-        // The name "defaultNativeBanner" is not one of the names used to show banners in this
-        // class.
-        Admob.Instance().removeNativeBanner("defaultNativeBanner");
+        // Takes down the three native banners that func5 puts back.
+        Admob.Instance().removeNativeBanner("Native1");
+        Admob.Instance().removeNativeBanner("Native2");
+        Admob.Instance().removeNativeBanner("Native3");
     }
 }

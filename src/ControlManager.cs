@@ -30,8 +30,9 @@ public class Controlmanager : MonoBehaviour
     }
     public void Pause()
     {
-        // Only mutes audio; time scale and the panel are left unchanged.
+        Time.timeScale = 0;
         AudioListener.volume = 0f;
+        Pausepanel.SetActive(true);
     }
     public void Resume()
     {

@@ -27,16 +27,15 @@ public class Coundowntimer : MonoBehaviour {
     {
          while (true)
         {
-            // Checked before the decrement, so at 0 the panel shows and counting still goes on
-            // into negative values.
+            // Checked before the decrement, so at 0 the panel shows and counting stops.
             if (totaltime==0)
             {
                 over.SetActive(true);
-                // Time is slowed almost to a stop instead of frozen, so WaitForSeconds still runs,
-                // only very slowly.
+                // Time is slowed almost to a stop instead of frozen.
                 Time.timeScale = 0.001f;
 
                 AudioListener.volume = 0;
+                yield break;
             }
             // Uses scaled time, so each tick here lasts two seconds of game time.
             yield return new WaitForSeconds(2f);

@@ -41,8 +41,9 @@ public class Pausead : MonoBehaviour {
 		Admob.Instance ().showBannerRelative (AdSize.Banner, AdPosition.TOP_LEFT, 0, "banner");
 		Admob.Instance ().removeBanner ("large");
 		// Time is frozen only at the end, after both delayed calls have run, so the game stays
-		// paused.
-		Time.timeScale = 0;
+		// paused; a game resumed before then keeps running.
+		if (gameObject.activeInHierarchy)
+			Time.timeScale = 0;
 
 	}
 	void OnEnable()

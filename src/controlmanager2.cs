@@ -31,7 +31,9 @@ public class controlmanager2 : MonoBehaviour {
 	}
 
 	public void Pause () {
+		Time.timeScale = 0;
 		AudioListener.volume = 0;
+		Pausepanel.SetActive(true);
 	}
 
 	public void Resume () {

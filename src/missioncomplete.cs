@@ -54,17 +54,19 @@ public class missioncomplete : MonoBehaviour {
     IEnumerator levelend()
 
     {
-        // The loop leaves "unlock2" at levelnum2 + 1, e.g. levelnum2 = 3 stores 4; only the last
-        // write counts.
+        // The loop raises "unlock2" to levelnum2 + 1, e.g. levelnum2 = 3 stores 4; a higher saved
+        // value stays, so replaying an earlier level keeps later unlocks.
         if (Levelselectionmountain.u2 == 1)
         {
             for (i2 = 0; i2 <= Levelselectionmountain.levelnum2; i2++)
-                PlayerPrefs.SetInt("unlock2", (1 + i2));
+                if (PlayerPrefs.GetInt("unlock2") < 1 + i2)
+                    PlayerPrefs.SetInt("unlock2", (1 + i2));
         }
         if (Levelselectionoffroad.u1 == 1)
         {
             for (i = 0; i <= Levelselectionoffroad.levelnum; i++)
-                PlayerPrefs.SetInt("unlock", (1 + i));
+                if (PlayerPrefs.GetInt("unlock") < 1 + i)
+                    PlayerPrefs.SetInt("unlock", (1 + i));
 
         }
         // The slow-motion scale stays in force after this, since nothing here resets

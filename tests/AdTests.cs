@@ -24,10 +24,9 @@ public class AdTests : EngineTest
         Assert.True(UnityEngine.Advertisements.Advertisement.IsReady() && Heyzap.HZVideoAd.IsAvailable());
         Assert.True(Printed("startapp: ad loaded") && Printed("applovin: interstitial loaded"));
 
-        Admob.removeBanner("defaultBanner");
-        Admob.removeNativeBanner("Native1");
         ads.func6();
-        Assert.Equal(2, Admob.banners.Count);
+        Assert.Equal(new[] { "defaultBanner" }, Admob.banners.Keys);
+        Admob.removeBanner("defaultBanner");
         ads.func1();
         ads.func5();
         Assert.Equal(4, Admob.banners.Count);
@@ -180,6 +179,10 @@ public class AdTests : EngineTest
         pause.SetActive(true);
         Host.Run(1);
         Assert.True(Printed("startapp: ad shown"));
+        Time.timeScale = 1;
+        pause.SetActive(false);
+        Host.Run(1);
+        Assert.Equal((1f, Vector3.zero), (Time.timeScale, loading.transform.localScale));
     }
 
     [Fact]

@@ -68,6 +68,7 @@ public class GameplayTests : EngineTest
     public void ReachingTheDestinationSavesProgressCelebratesAndShowsTheCompletePanel()
     {
         PlayerPrefs.SetInt("score", 100);
+        PlayerPrefs.SetInt("unlock", 9);
         Levelselectionoffroad.u1 = Levelselectionmountain.u2 = 1;
         Levelselectionoffroad.levelnum = 2;
         Levelselectionmountain.levelnum2 = 5;
@@ -96,7 +97,7 @@ public class GameplayTests : EngineTest
         Assert.False(celebration.celebration.activeSelf);
         Enter(mission, player);
         Assert.Equal(600, PlayerPrefs.GetInt("score"));
-        Assert.Equal((3, 6), (PlayerPrefs.GetInt("unlock"), PlayerPrefs.GetInt("unlock2")));
+        Assert.Equal((9, 6), (PlayerPrefs.GetInt("unlock"), PlayerPrefs.GetInt("unlock2")));
         Assert.True(celebration.celebration.activeSelf);
         Assert.True(GameObject.Find("celebration").GetComponent<AudioSource>().isPlaying);
         Assert.False(mission.Destination.activeSelf);
@@ -360,12 +361,11 @@ public class GameplayTests : EngineTest
     public void OffroadControlsPauseResumeRestartHomeAndNext()
     {
         var c = Go().AddComponent<Controlmanager>();
-        c.Pausepanel = Go("pause");
+        c.Pausepanel = Go("pause", false);
         c.loding = Go("loading", false);
         Host.Step();
         c.Pause();
-        Assert.Equal(0, AudioListener.volume);
-        Time.timeScale = 0;
+        Assert.Equal((0f, 0f, true), (Time.timeScale, AudioListener.volume, c.Pausepanel.activeSelf));
         c.Resume();
         Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
         Assert.False(c.Pausepanel.activeSelf);
@@ -404,14 +404,14 @@ public class GameplayTests : EngineTest
     public void MountainControlsPauseResumeRestartHomeAndNext()
     {
         var c = Go().AddComponent<controlmanager2>();
-        c.Pausepanel = Go("pause");
+        c.Pausepanel = Go("pause", false);
         c.loding = Go("loading", false);
         Host.Step();
         Assert.True(Printed("startapp: ad loaded"));
         c.Pause();
-        Assert.Equal(0, AudioListener.volume);
+        Assert.Equal((0f, 0f, true), (Time.timeScale, AudioListener.volume, c.Pausepanel.activeSelf));
         c.Resume();
-        Assert.Equal(1, AudioListener.volume);
+        Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
         Assert.False(c.Pausepanel.activeSelf);
         c.Restart();
         Assert.True(c.loding.activeSelf);
