@@ -13,7 +13,7 @@ public class RotateBus : MonoBehaviour
     public GameObject[] coinsImages;
     public GameObject buyBtn, selectBtn, notEnoughPanel;
     public Text score;
-    int scores, temp;
+    int scores, current;
 
     // Use this for initialization
     void Start()
@@ -44,13 +44,13 @@ public class RotateBus : MonoBehaviour
 
 
 
-        // Ownership keys are numbered from 1, so index temp maps to "Car_" + (temp + 1).
-        if (PlayerPrefs.GetInt("Car_" + (temp + 1)) == 1)
+        // Ownership keys are numbered from 1, so the vehicle at index current maps to "Car_" + (current + 1).
+        if (PlayerPrefs.GetInt("Car_" + (current + 1)) == 1)
         {
-            coinsImages[temp].SetActive(false); buyBtn.SetActive(false); selectBtn.SetActive(true);
+            coinsImages[current].SetActive(false); buyBtn.SetActive(false); selectBtn.SetActive(true);
 
         }
-        else { coinsImages[temp].SetActive(true); buyBtn.SetActive(true); selectBtn.SetActive(false); }
+        else { coinsImages[current].SetActive(true); buyBtn.SetActive(true); selectBtn.SetActive(false); }
 
 
 
@@ -62,13 +62,13 @@ public class RotateBus : MonoBehaviour
     /// </summary>
     public void NextVehicle()
     {
-        if (temp == vehicles.Length - 1)
+        if (current == vehicles.Length - 1)
         {
-            temp = 0;
+            current = 0;
         }
         else
         {
-            temp++;
+            current++;
         }
         // Hides every coin image as well; Update shows the right one again on the next frame.
         for (int i = 0; i < vehicles.Length; i++)
@@ -76,31 +76,31 @@ public class RotateBus : MonoBehaviour
             vehicles[i].SetActive(false);
             coinsImages[i].SetActive(false);
         }
-        vehicles[temp].SetActive(true);
+        vehicles[current].SetActive(true);
     }
 
     public void PrevVehicle()
     {
-        if (temp == 0)
+        if (current == 0)
         {
-            temp = vehicles.Length - 1;
+            current = vehicles.Length - 1;
         }
         else
         {
-            temp--;
+            current--;
         }
         for (int i = 0; i < vehicles.Length; i++)
         {
             vehicles[i].SetActive(false);
             coinsImages[i].SetActive(false);
         }
-        vehicles[temp].SetActive(true);
+        vehicles[current].SetActive(true);
     }
 
     public void SelectVehicle()
     {
         // Kept statically, so it stays readable after the scene changes.
-        selectedCar = temp;
+        selectedCar = current;
     }
 
 
@@ -108,13 +108,13 @@ public class RotateBus : MonoBehaviour
     {
         // The first vehicle costs 0, so buying it always succeeds and the score is stored again
         // unchanged.
-        if (scores >= 0 && temp == 0)
+        if (scores >= 0 && current == 0)
         {
 
             PlayerPrefs.SetInt("Car_1", 1);
             PlayerPrefs.SetInt("score", scores);
         }
-        else if (scores >= 1000 && temp == 1)
+        else if (scores >= 1000 && current == 1)
         {
 
             PlayerPrefs.SetInt("Car_2", 1);
@@ -122,7 +122,7 @@ public class RotateBus : MonoBehaviour
             // leaves 500.
             PlayerPrefs.SetInt("score", scores - 1000);
         }
-        else if (scores >= 2000 && temp == 2)
+        else if (scores >= 2000 && current == 2)
         {
         
                 PlayerPrefs.SetInt("Car_3", 1);
