@@ -19,10 +19,10 @@ public class CharacterCreation : MonoBehaviour {
 
 
         // Every child becomes a model, in hierarchy order, and starts hidden.
-        foreach (Transform models in transform)
+        foreach (Transform model in transform)
         {
-            this.models.Add(models.gameObject);
-            models.gameObject.SetActive(false);
+            models.Add(model.gameObject);
+            model.gameObject.SetActive(false);
         }
 
         // With no children the list is empty and this index fails.
