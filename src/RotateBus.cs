@@ -44,7 +44,8 @@ public class RotateBus : MonoBehaviour
 
 
 
-        // Ownership keys are numbered from 1, so the vehicle at index current maps to "Car_" + (current + 1).
+        // Ownership keys are numbered from 1, so the vehicle at index current maps to
+        // "Car_" + (current + 1).
         if (PlayerPrefs.GetInt("Car_" + (current + 1)) == 1)
         {
             coinsImages[current].SetActive(false); buyBtn.SetActive(false); selectBtn.SetActive(true);
